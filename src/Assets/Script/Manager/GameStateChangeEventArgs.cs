@@ -1,0 +1,9 @@
+using System;
+
+namespace Assets.Script.Manager
+{
+    public class GameStateChangeEventArgs : EventArgs
+    {
+        public TimeManager.EGameState current;
+    }
+}

@@ -1,0 +1,8 @@
+namespace Assets.Script.Skill
+{
+    public enum EDisasterType
+    {
+        TSUNAMI,
+        SEALEVELRISING,
+    }
+}

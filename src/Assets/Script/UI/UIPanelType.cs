@@ -1,0 +1,7 @@
+namespace Assets.Script.UI
+{
+    public enum UIPanelType
+    {
+        MakeChoice,
+    }
+}

@@ -1,0 +1,8 @@
+namespace Assets.Script.Utilities
+{
+    public enum EPoolObjectType
+    {
+        DISASTER_TSUNAMI,
+        DISASTER_ICEMELT,
+    }
+}

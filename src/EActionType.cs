@@ -1,0 +1,6 @@
+public enum EActionType {
+    eNone,
+    eModifyRes,
+    eMakeChoice,
+    eModifyItem,
+}

@@ -29,6 +29,7 @@ public class DisasterTests
         EventManager.Instance.ChangeGameState(TimeManager.EGameState.GAME_PAUSE);
         Assert.Equal(1f, animator.speed);
 
+        disaster.GetComponent<VFXFade>().Initialize();
         disaster.GetComponent<VFXFade>().StartFadeOut();
         Assert.True(animator.GetBool("isFadeOut"));
         EventManager.Instance.ChangeGameState(TimeManager.EGameState.GAME_PAUSE);

@@ -25,8 +25,8 @@ namespace Assets.Script.GamePlay.Visual
 
         public void Initialize()
         {
-            // Subscribed on every Initialize; OnDestroy only unsubscribes once, so repeated calls
-            // on a pooled object stack handlers.
+            // Unsubscribe first so repeated calls on a pooled object keep a single handler.
+            EventManager.Instance.OnGameStateChange -= _onGameStateChangeEvent;
             EventManager.Instance.OnGameStateChange += _onGameStateChangeEvent;
 
             _disaster = transform.GetComponent<DisasterBase>();

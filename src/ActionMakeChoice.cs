@@ -33,7 +33,7 @@ public class ActionMakeChoice : ActionBase {
     }
 
     protected override bool OnStart() {
-        Assets.Script.UI.UIManager.Instance.ShowPanel(Assets.Script.UI.UIPanelType.MakeChoice, true);
+        UIManager.Instance.ShowPanel(UIPanelType.MakeChoice, true);
 
         Panel_MakeChoice.Arg arg = new Panel_MakeChoice.Arg();
         arg.Description = LocalizationManager.Instance.GetText(m_strContent);

@@ -14,11 +14,11 @@ public class EmpowerCollectionConfig : Singleton<EmpowerCollectionConfig>
 
         m_AllData = new Dictionary<int, EmpowerCollectionItem>();
 
-        var read = new CsvReaderAdapter(content, false);
-        for (int line = 0; line < read.BodyLineCount; line++)
+        var csvReader = new CsvReaderAdapter(content, false);
+        for (int line = 0; line < csvReader.BodyLineCount; line++)
         {
             EmpowerCollectionItem data = new EmpowerCollectionItem();
-            data.Read(read, line);
+            data.Read(csvReader, line);
 
             // When several rows share an ability id, the last row read wins; the placeholder added
             // here is always overwritten below.
@@ -44,11 +44,11 @@ public class EmpowerCollectionConfig : Singleton<EmpowerCollectionConfig>
     public List<EmpowerCollectionItem> GetItemList()
     {
         // Builds a new list on every call.
-        var ie = new List<EmpowerCollectionItem>();
+        var list = new List<EmpowerCollectionItem>();
         foreach (var item in m_AllData.Values)
         {
-            ie.Add(item);
+            list.Add(item);
         }
-        return ie;
+        return list;
     }
 }

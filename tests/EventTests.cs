@@ -22,25 +22,25 @@ public class EventTests
         _panel = (Panel_MakeChoice)UIManager.Instance.GetPanel(UIPanelType.MakeChoice);
     }
 
-    private static bool Execute(int actionType, string args)
+    private static bool Execute(EActionType actionType, string args)
     {
         bool finished = false;
-        new RunningEvent(new LastSurviviorEventStatic { ActionType = actionType, ActionArgArr = args.Split('|') }).Execute(_ => finished = true);
+        new RunningEvent(new LastSurviviorEventStatic { ActionType = (int)actionType, ActionArgArr = args.Split('|') }).Execute(_ => finished = true);
         return finished;
     }
 
     [Fact]
     public void ExecuteActionRunsEachTypeAndKeepsNoFinishedOne()
     {
-        Assert.True(Execute(0, ""));
-        Assert.False(Execute(7, ""));
-        Assert.True(Execute(3, "1003|2"));
+        Assert.True(Execute(EActionType.eNone, ""));
+        Assert.False(Execute((EActionType)7, ""));
+        Assert.True(Execute(EActionType.eModifyItem, "1003|2"));
         Assert.Equal(2, InventoryManager.Instance.GetItemCount(1003));
-        Execute(3, "1003|-5");
+        Execute(EActionType.eModifyItem, "1003|-5");
         Assert.Equal(0, InventoryManager.Instance.GetItemCount(1003));
         Assert.Equal(-3, _counter.m_ItemChanges[1003]);
         int food = ResourceManager.Instance.GetRes(4);
-        Assert.True(Execute(1, "4|-3"));
+        Assert.True(Execute(EActionType.eModifyRes, "4|-3"));
         Assert.Equal(food - 3, ResourceManager.Instance.GetRes(4));
         Assert.Empty(_kept);
     }
